@@ -16,6 +16,16 @@ using System.Data.Objects;
 using System.Data.Objects.DataClasses;
 using System.Runtime.Serialization;
 using System.Xml.Serialization;
+
+[assembly: EdmSchemaAttribute()]
+#region EDM Relationship Metadata
+
+[assembly: EdmRelationshipAttribute("RolodexModel", "FK_CompanyContacts_Companies", "Companies", System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(RolodexEF.Companies), "CompanyContacts", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(RolodexEF.CompanyContacts))]
+[assembly: EdmRelationshipAttribute("RolodexModel", "FK_CompanyContactPhones_CompanyContacts", "CompanyContacts", System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(RolodexEF.CompanyContacts), "CompanyContactPhones", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(RolodexEF.CompanyContactPhones))]
+[assembly: EdmRelationshipAttribute("RolodexModel", "FK_CompanyContacts_Ranks", "Ranks", System.Data.Metadata.Edm.RelationshipMultiplicity.ZeroOrOne, typeof(RolodexEF.Ranks), "CompanyContacts", System.Data.Metadata.Edm.RelationshipMultiplicity.Many, typeof(RolodexEF.CompanyContacts))]
+
+#endregion
+
 namespace RolodexEF
 {
     /// <summary>
