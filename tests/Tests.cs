@@ -39,26 +39,20 @@ public static class Tests
         return failed == 0 ? 0 : 1;
     }
 
-    static CompanyContacts NewContact(string company, string rank, params string[] phones)
-    {
-        CompanyContacts contact = CompanyContacts.CreateCompanyContacts(0, "Ann", company, 50000m);
-        contact.Companies = Companies.CreateCompanies(0, company, new DateTime(2020, 1, 2));
-        contact.Ranks = Ranks.CreateRanks(0, rank);
-        foreach (string phone in phones)
-        {
-            contact.CompanyContactPhones.Add(CompanyContactPhones.CreateCompanyContactPhones(0, phone, ""));
-        }
-        return contact;
-    }
-
-    static CompanyContacts SaveContact(string company, string rank, params string[] phones)
+    static int SaveContact(string company, string rank, params string[] phones)
     {
         using (RolodexEntities context = new RolodexEntities())
         {
-            CompanyContacts contact = NewContact(company, rank, phones);
+            CompanyContacts contact = CompanyContacts.CreateCompanyContacts(0, "Ann", company, 50000m);
+            contact.Companies = Companies.CreateCompanies(0, company, new DateTime(2020, 1, 2));
+            contact.Ranks = Ranks.CreateRanks(0, rank);
+            foreach (string phone in phones)
+            {
+                contact.CompanyContactPhones.Add(CompanyContactPhones.CreateCompanyContactPhones(0, phone, ""));
+            }
             context.AddToCompanyContacts(contact);
             context.SaveChanges();
-            return contact;
+            return contact.CompanyContactId;
         }
     }
 
@@ -99,7 +93,7 @@ public static class Tests
 
     public static void Job3_ContactAddedWithPhonesAndLinkedBothWays()
     {
-        int id = SaveContact("Job3 Co", "Job3 Rank", "555-3001", "555-3002").CompanyContactId;
+        int id = SaveContact("Job3 Co", "Job3 Rank", "555-3001", "555-3002");
         using (RolodexEntities context = new RolodexEntities())
         {
             CompanyContacts contact = context.CompanyContacts.Include("Companies").Include("CompanyContactPhones").Single(c => c.CompanyContactId == id);
@@ -134,7 +128,7 @@ public static class Tests
 
     public static void Job4_MoveContactBetweenRanks()
     {
-        int id = SaveContact("Job4 Co", "Job4 Junior").CompanyContactId;
+        int id = SaveContact("Job4 Co", "Job4 Junior");
         using (RolodexEntities context = new RolodexEntities())
         {
             context.AddToRanks(Ranks.CreateRanks(0, "Job4 Senior"));
@@ -158,7 +152,7 @@ public static class Tests
 
     public static void Job5_PhonesReachTheirContact()
     {
-        int contactId = SaveContact("Job5 Co", "Job5 Rank").CompanyContactId;
+        int contactId = SaveContact("Job5 Co", "Job5 Rank");
         using (RolodexEntities context = new RolodexEntities())
         {
             CompanyContacts contact = context.CompanyContacts.Single(c => c.CompanyContactId == contactId);
@@ -205,7 +199,7 @@ public static class Tests
 
     public static void Job7_EditAndDelete()
     {
-        int id = SaveContact("Job7 Co", "Job7 Rank").CompanyContactId;
+        int id = SaveContact("Job7 Co", "Job7 Rank");
         DateTime birthday = new DateTime(1980, 5, 6), added = new DateTime(2021, 3, 4);
         using (RolodexEntities context = new RolodexEntities())
         {
@@ -253,7 +247,7 @@ public static class Tests
 
     public static void Job9_Serialization()
     {
-        int id = SaveContact("Job9 Co", "Job9 Rank", "555-9001").CompanyContactId;
+        int id = SaveContact("Job9 Co", "Job9 Rank", "555-9001");
         using (RolodexEntities context = new RolodexEntities())
         {
             Companies company = context.Companies.Include("CompanyContacts.CompanyContactPhones").Single(c => c.CompanyName == "Job9 Co");
